@@ -533,8 +533,7 @@ namespace Xamarin.Google.MLKit.Vision.Common
             var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
             // JNIEnv.GetArray converts the returned Java array into a managed Plane array and
             // takes ownership of the local reference.
-            var __rsval = (global::Android.Media.Image.Plane[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Android.Media.Image.Plane));
-            return __rsval;
+            return (global::Android.Media.Image.Plane[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Android.Media.Image.Plane));
         }
 
     }
